@@ -1,0 +1,43 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace NorbeLia
+{
+	public partial class EmailParser : IDisposable
+	{
+		/// <summary>
+		/// Each value is a separate bit, so flags combine with bitwise OR. For example, Seen |
+		/// Replied = 9.
+		/// </summary>
+		public enum eFlags
+		{
+			None = 0,
+			Seen = 1,
+			Recent = 2,
+			Deleted = 4,
+			Replied = 8,
+			Marked = 0x10,
+			Passed = 0x20,
+			Draft = 0x40
+		}
+
+		// Pointer to unmanaged object
+		private unsafe NativeInterop.NativeParserHandle* ptr;
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
+		{
+			// Disposing() runs only on the explicit Dispose path, never when b is false.
+			if (b)
+			{
+				Disposing();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace NorbeLia
+{
+	public partial class Imap : IDisposable
+	{
+		/// <summary>
+		/// Names and numbers match Pop3.eSecurity and Smtp.eSecurity.
+		/// </summary>
+		public enum eSecurity
+		{
+			Normal = 0,
+			SSL = 1,
+			TLS_opt = 2,
+			TLS_force = 3
+		}
+
+		// Pointer to unmanaged object
+		private unsafe NativeInterop.NativeImapHandle* ptr;
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
+		{
+			if (b)
+			{
+				Disposing();
+			}
+		}
+
+		public void Dispose()
+		{
+			// Cleanup happens here, so the GC is told to skip this object's finalizer.
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace NorbeLia
+{
+	public partial class Smtp : IDisposable
+	{
+		public enum eSecurity
+		{
+			Normal = 0,
+			SSL = 1,
+			TLS_opt = 2,
+			TLS_force = 3
+		}
+
+		// Pointer to unmanaged object
+		private unsafe NativeInterop.NativeSmtpHandle* ptr;
+
+		/// <summary>
+		/// Disposing() runs only when b is true.
+		/// </summary>
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
+		{
+			if (b)
+			{
+				Disposing();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}
