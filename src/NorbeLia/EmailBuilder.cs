@@ -48,6 +48,28 @@ namespace NorbeLia
 		public readonly Dictionary<String, String> m_mapAttachment;
 
 		/// <summary>
+		/// Allocates the unmanaged object, which Disposing() frees, and creates the collections in
+		/// the order they are declared.
+		/// </summary>
+		public unsafe EmailBuilder()
+		{
+			ptr = (NativeInterop.NativeBuilderHandle*)(void*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativeBuilderHandle));
+			m_mapHeader = new Dictionary<eHeaderField, String>();
+			m_addToList = new List<String>();
+			m_mapEmbeddedObject = new Dictionary<String, String>();
+			m_mapAttachment = new Dictionary<String, String>();
+		}
+
+		/// <summary>
+		/// Frees the unmanaged object and clears ptr, so a second Dispose() frees nothing.
+		/// </summary>
+		private unsafe void Disposing()
+		{
+			Marshal.FreeHGlobal((IntPtr)ptr);
+			ptr = null;
+		}
+
+		/// <summary>
 		/// Disposing() runs only when called through Dispose(), not with b false.
 		/// </summary>
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)

@@ -25,6 +25,23 @@ namespace NorbeLia
 		// Pointer to unmanaged object
 		private unsafe NativeInterop.NativeParserHandle* ptr;
 
+		/// <summary>
+		/// Allocates the unmanaged object. Disposing() frees it.
+		/// </summary>
+		public unsafe EmailParser()
+		{
+			ptr = (NativeInterop.NativeParserHandle*)(void*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativeParserHandle));
+		}
+
+		/// <summary>
+		/// Frees the unmanaged object and clears ptr, so a second Dispose() frees nothing.
+		/// </summary>
+		private unsafe void Disposing()
+		{
+			Marshal.FreeHGlobal((IntPtr)ptr);
+			ptr = null;
+		}
+
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
 		{
 			// Disposing() runs only on the explicit Dispose path, never when b is false.

@@ -20,6 +20,23 @@ namespace NorbeLia
 		// Pointer to unmanaged object
 		private unsafe NativeInterop.NativeImapHandle* ptr;
 
+		/// <summary>
+		/// Allocates the unmanaged object. Disposing() frees it.
+		/// </summary>
+		public unsafe Imap()
+		{
+			ptr = (NativeInterop.NativeImapHandle*)(void*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativeImapHandle));
+		}
+
+		/// <summary>
+		/// Frees the unmanaged object and clears ptr, so a second Dispose() frees nothing.
+		/// </summary>
+		private unsafe void Disposing()
+		{
+			Marshal.FreeHGlobal((IntPtr)ptr);
+			ptr = null;
+		}
+
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
 		{
 			if (b)

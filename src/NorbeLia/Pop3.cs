@@ -20,6 +20,23 @@ namespace NorbeLia
 		private unsafe NativeInterop.NativePop3Handle* ptr;
 
 		/// <summary>
+		/// Allocates the unmanaged object. Disposing() frees it.
+		/// </summary>
+		public unsafe Pop3()
+		{
+			ptr = (NativeInterop.NativePop3Handle*)(void*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativePop3Handle));
+		}
+
+		/// <summary>
+		/// Frees the unmanaged object and clears ptr, so a second Dispose() frees nothing.
+		/// </summary>
+		private unsafe void Disposing()
+		{
+			Marshal.FreeHGlobal((System.IntPtr)ptr);
+			ptr = null;
+		}
+
+		/// <summary>
 		/// Disposing() runs only on the explicit Dispose path.
 		/// </summary>
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)

@@ -17,6 +17,23 @@ namespace NorbeLia
 		private unsafe NativeInterop.NativeSmtpHandle* ptr;
 
 		/// <summary>
+		/// Allocates the unmanaged object. Disposing() frees it.
+		/// </summary>
+		public unsafe Smtp()
+		{
+			ptr = (NativeInterop.NativeSmtpHandle*)(void*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativeSmtpHandle));
+		}
+
+		/// <summary>
+		/// Frees the unmanaged object and clears ptr, so a second Dispose() frees nothing.
+		/// </summary>
+		private unsafe void Disposing()
+		{
+			Marshal.FreeHGlobal((IntPtr)ptr);
+			ptr = null;
+		}
+
+		/// <summary>
 		/// Disposing() runs only when b is true.
 		/// </summary>
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
