@@ -86,7 +86,7 @@ namespace NativeInterop
 				"\n{0}: {1}\n" + "--- Start of primary exception ---\n" + "{2}\n" + 
 				"--- End of primary exception ---\n\n" + "--- Start of nested exception ---\n" + 
 				"{3}\n" + "--- End of nested exception ---\n",
-				(object)base.GetType(), (object)(this.Message ?? string.Empty), (object)primary, (object)nested);
+				GetType(), this.Message ?? string.Empty, primary, nested);
 		}
 
 		/// <summary>
@@ -97,7 +97,7 @@ namespace NativeInterop
 		public override void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			base.GetObjectData(info, context);
-			info.AddValue("NestedException", (object)this.NestedException, typeof(System.Exception));
+			info.AddValue("NestedException", this.NestedException, typeof(System.Exception));
 		}
 	}
 }

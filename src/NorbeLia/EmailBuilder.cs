@@ -24,7 +24,7 @@ namespace NorbeLia
 		private unsafe NativeInterop.NativeBuilderHandle* ptr;
 
 		// Read only
-		public unsafe IntPtr Internal => (IntPtr)(void*)ptr;
+		public unsafe IntPtr Internal => (IntPtr)ptr;
 
 		public String m_userName;
 		public String m_sendMail;
@@ -53,7 +53,7 @@ namespace NorbeLia
 		/// </summary>
 		public unsafe EmailBuilder()
 		{
-			ptr = (NativeInterop.NativeBuilderHandle*)(void*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativeBuilderHandle));
+			ptr = (NativeInterop.NativeBuilderHandle*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativeBuilderHandle));
 			m_mapHeader = new Dictionary<eHeaderField, String>();
 			m_addToList = new List<String>();
 			m_mapEmbeddedObject = new Dictionary<String, String>();

@@ -30,7 +30,7 @@ namespace NorbeLia
 		/// </summary>
 		public unsafe EmailParser()
 		{
-			ptr = (NativeInterop.NativeParserHandle*)(void*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativeParserHandle));
+			ptr = (NativeInterop.NativeParserHandle*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativeParserHandle));
 		}
 
 		/// <summary>

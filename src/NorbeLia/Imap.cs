@@ -25,7 +25,7 @@ namespace NorbeLia
 		/// </summary>
 		public unsafe Imap()
 		{
-			ptr = (NativeInterop.NativeImapHandle*)(void*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativeImapHandle));
+			ptr = (NativeInterop.NativeImapHandle*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativeImapHandle));
 		}
 
 		/// <summary>

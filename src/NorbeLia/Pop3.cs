@@ -24,7 +24,7 @@ namespace NorbeLia
 		/// </summary>
 		public unsafe Pop3()
 		{
-			ptr = (NativeInterop.NativePop3Handle*)(void*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativePop3Handle));
+			ptr = (NativeInterop.NativePop3Handle*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativePop3Handle));
 		}
 
 		/// <summary>

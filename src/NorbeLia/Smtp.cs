@@ -21,7 +21,7 @@ namespace NorbeLia
 		/// </summary>
 		public unsafe Smtp()
 		{
-			ptr = (NativeInterop.NativeSmtpHandle*)(void*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativeSmtpHandle));
+			ptr = (NativeInterop.NativeSmtpHandle*)Marshal.AllocHGlobal(sizeof(NativeInterop.NativeSmtpHandle));
 		}
 
 		/// <summary>
