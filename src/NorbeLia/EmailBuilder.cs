@@ -70,11 +70,11 @@ namespace NorbeLia
 		}
 
 		/// <summary>
-		/// Disposing() runs only when called through Dispose(), not with b false.
+		/// Disposing() runs only when called through Dispose(), not with disposing false.
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (b)
+			if (disposing)
 			{
 				Disposing();
 			}

@@ -42,10 +42,10 @@ namespace NorbeLia
 			ptr = null;
 		}
 
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			// Disposing() runs only on the explicit Dispose path, never when b is false.
-			if (b)
+			// Disposing() runs only on the explicit Dispose path, never when disposing is false.
+			if (disposing)
 			{
 				Disposing();
 			}

@@ -39,9 +39,9 @@ namespace NorbeLia
 		/// <summary>
 		/// Disposing() runs only on the explicit Dispose path.
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (b)
+			if (disposing)
 			{
 				Disposing();
 			}

@@ -34,11 +34,11 @@ namespace NorbeLia
 		}
 
 		/// <summary>
-		/// Disposing() runs only when b is true.
+		/// Disposing() runs only when disposing is true.
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (b)
+			if (disposing)
 			{
 				Disposing();
 			}
