@@ -27,7 +27,7 @@ namespace NorbeLia
 		/// </summary>
 		public static void CancelOperation()
 		{
-			Module1.CancelAllOperations();
+			ModuleState.CancelAllOperations();
 		}
 	}
 }

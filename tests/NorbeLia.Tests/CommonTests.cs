@@ -17,7 +17,7 @@ namespace NorbeLia.Tests
 		public void CancelOperationSetsTheModuleWideFlag()
 		{
 			Common.CancelOperation();
-			Assert.True(Module1.m_CancelAll);
+			Assert.True(ModuleState.m_CancelAll);
 		}
 
 		[Fact]

@@ -3,7 +3,7 @@ namespace NorbeLia
 	/// <summary>
 	/// State shared by the whole module, not by one connection.
 	/// </summary>
-	internal static class Module1
+	internal static class ModuleState
 	{
 		/// <summary>
 		/// Set by CancelAllOperations. Every running operation is to stop once it is set.
