@@ -14,7 +14,7 @@ namespace NativeInterop
 	{
 		/// <summary>
 		/// Copy assignment taking both operands by pointer. Both must point to live cells, and the
-		/// body shown changes nothing in either.
+		/// body changes nothing in either.
 		/// </summary>
 		[SpecialName]
 		public static unsafe void CopyAssign(NativeCellB* destination, NativeCellB* source)
