@@ -70,7 +70,7 @@ namespace NorbeLia
 		}
 
 		/// <summary>
-		/// Disposing() runs only when called through Dispose(), not with disposing false.
+		/// Disposing() runs only when called through Dispose(), not when disposing is false.
 		/// </summary>
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
